@@ -1,0 +1,10 @@
+namespace AntiLoggerGlobal.Enums
+{
+    public enum ThreatOperation
+    {
+        Ignore,
+        Unignore,
+        Block,
+        Unblock
+    }
+}

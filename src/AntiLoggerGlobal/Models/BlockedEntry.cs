@@ -1,0 +1,6 @@
+namespace AntiLoggerGlobal.Models
+{
+    public class BlockedEntry : ThreatEntry
+    {
+    }
+}
