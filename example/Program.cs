@@ -9,7 +9,6 @@ ThreatOperation operation = Enum.Parse<ThreatOperation>(args[0]);
 ThreatOperationController controller = new ThreatOperationController(new ConsoleLog(), new AppInformation { AppDataPath = "." });
 foreach (string path in args[1..])
 {
-    ThreatEntry entry = operation == ThreatOperation.Unblock ? new BlockedEntry() : new ThreatEntry();
-    entry.Process = path;
+    BlockedEntry entry = new BlockedEntry { Process = path };
     Console.WriteLine($"{operation} {path}: {controller.ExecuteOperation(entry, operation)}");
 }

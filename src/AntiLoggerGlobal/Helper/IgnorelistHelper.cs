@@ -28,7 +28,7 @@ namespace AntiLoggerGlobal.Helper
 
         private bool Update(Func<HashSet<string>, bool> change)
         {
-            HashSet<string> items = new HashSet<string>(File.Exists(_path) ? File.ReadAllLines(_path) : []);
+            HashSet<string> items = [.. File.Exists(_path) ? File.ReadAllLines(_path) : []];
             bool changed = change(items);
             File.WriteAllLines(_path, items);
             return changed;

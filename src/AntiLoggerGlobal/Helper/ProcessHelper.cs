@@ -10,7 +10,10 @@ namespace AntiLoggerGlobal.Helper
         {
             foreach (Process process in Process.GetProcessesByName(Path.GetFileNameWithoutExtension(path)))
             {
-                process.Kill();
+                if (process.MainModule?.FileName == path)
+                {
+                    process.Kill();
+                }
             }
         }
 
