@@ -24,7 +24,7 @@ namespace AntiLoggerThreatOperation
         }
 
 
-        #region squelch
+        #region ignore
 
         internal bool IgnoreThreat(ThreatEntry entry)
         {
